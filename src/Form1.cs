@@ -623,6 +623,11 @@ namespace 自动压缩备份
         /// </summary>
         private void Completed(IAsyncResult ar)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new AsyncCallback(Completed), ar);
+                return;
+            }
             IsRun = false;
             btnStartSave.Enabled = true;
             this.Cursor = Cursors.Default;
@@ -661,7 +666,7 @@ namespace 自动压缩备份
             {
                 string name = new DirectoryInfo(path).Name + "(" + DateTime.Now.ToString("yyyy-MM-ddmmssfff") + ").zip";
                 // File.Create overwrites an existing file of the same name.
-                string fileName = txtSavePath.Text.Trim() + "\\" + name;
+                string fileName = txtSavePath.Text.Trim() + Path.DirectorySeparatorChar + name;
                 //压缩整理好的数据
                 using (FileStream fsOut = File.Create(fileName))
                 {
@@ -707,8 +712,8 @@ namespace 自动压缩备份
 
                     string pPath = parentPath;
                     // GetFileSystemEntries returns full paths, so the text after the last
-                    // backslash is the entry's own name.
-                    pPath += file.Substring(file.LastIndexOf("\\") + 1);
+                    // directory separator is the entry's own name.
+                    pPath += file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     pPath += "\\";
                     ZipSetp(file, s, pPath);
                 }
@@ -723,7 +728,7 @@ namespace 自动压缩备份
                         // entry before PutNextEntry writes the entry header.
                         byte[] buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
-                        string tempfile = parentPath + file.Substring(file.LastIndexOf("\\") + 1);
+                        string tempfile = parentPath + file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         ZipEntry entry = new ZipEntry(tempfile);
 
                         // Entries carry the time of zipping, not the file's modified time.
