@@ -866,7 +866,7 @@ namespace 自动压缩备份
                 ShowMsg("设置备份文件存储目录不存在，请检查后重试");
                 return;
             }
-            Process.Start(txtSavePath.Text.Trim());
+            Process.Start("explorer.exe", txtSavePath.Text.Trim());
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
