@@ -611,6 +611,7 @@ namespace 自动压缩备份
             // The button stays disabled until Completed re-enables it, so a second manual run
             // cannot start while one is in progress.
             btnStartSave.Enabled = false;
+            IsRun = true;
             // BeginInvoke runs DoMain on a thread-pool thread so the window stays responsive while
             // zipping. Completed is called when DoMain finishes.
             Func<string> d = new Func<string>(DoMain);
@@ -631,7 +632,16 @@ namespace 自动压缩备份
             IsRun = false;
             btnStartSave.Enabled = true;
             this.Cursor = Cursors.Default;
-            ShowMsg("备份已完成");
+            try
+            {
+                // EndInvoke rethrows what DoMain threw, so a failed run is not reported as done.
+                ((Func<string>)ar.AsyncState).EndInvoke(ar);
+                ShowMsg("备份已完成");
+            }
+            catch (Exception ex)
+            {
+                ShowMsg("备份失败：" + ex.Message);
+            }
         }
         /// <summary>
         /// Reports through a tray balloon shown for 3000 ms rather than a dialog, so timed runs do
@@ -648,7 +658,7 @@ namespace 自动压缩备份
         /// </summary>
         private string DoMain()
         {
-            foreach (string item in selectpathlist)
+            foreach (string item in selectpathlist.ToArray())
             {
                 SaveZipFile(item);
             }
@@ -664,7 +674,7 @@ namespace 自动压缩备份
         {
             if (Directory.Exists(path))
             {
-                string name = new DirectoryInfo(path).Name + "(" + DateTime.Now.ToString("yyyy-MM-ddmmssfff") + ").zip";
+                string name = new DirectoryInfo(path).Name + "(" + DateTime.Now.ToString("yyyy-MM-ddHHmmssfff") + ").zip";
                 // File.Create overwrites an existing file of the same name.
                 string fileName = txtSavePath.Text.Trim() + Path.DirectorySeparatorChar + name;
                 //压缩整理好的数据
@@ -792,6 +802,7 @@ namespace 自动压缩备份
                 {
                     rk.SetValue("BackUpProgram", path);//设置注册表中的值
                 }
+                rk.Close();
             }
             else
             {
@@ -802,6 +813,7 @@ namespace 自动压缩备份
                 {
                     rk.DeleteValue("BackUpProgram");
                 }
+                rk.Close();
             }
         }
 
@@ -814,13 +826,12 @@ namespace 自动压缩备份
         {
             if (!IsRun && DateTime.Now.Hour == this.BackUpdateTimePicker.Value.Hour && DateTime.Now.Minute == this.BackUpdateTimePicker.Value.Minute)
             {
-                IsRun = true;
                 btnStartSave_Click(null, null);
             }
         }
 
         /// <summary>
-        /// Set by the timer tick before a timed run and cleared in Completed.
+        /// Set when a manual or timed run starts and cleared in Completed.
         /// </summary>
         bool IsRun = false;
 

@@ -172,16 +172,23 @@ namespace 自动压缩备份.Tests
         }
 
         [Fact]
-        public void StartBackup_WithoutStorageFolder_StartsNothing()
+        public void StartBackup_WithoutStorageFolder_StartsNothing_AndAMissingOneIsReportedAsFailed()
         {
             // The other guard, no folder to back up, is met at the end of the Clear test.
             Settings.Default.selectPath1 = MakeFolder("data1", "a.txt");
             Settings.Default.Save();
             using (Form1 form = Open())
             {
-                Control<Button>(form, "btnStartSave").PerformClick();
+                Button start = Control<Button>(form, "btnStartSave");
+                start.PerformClick();
                 Assert.Equal("请设置备份文件存储目录", Balloon(form));
-                Assert.True(Control<Button>(form, "btnStartSave").Enabled);
+                Assert.True(start.Enabled);
+
+                // A storage folder removed since it was chosen: the archive cannot be created.
+                Control<TextBox>(form, "txtSavePath").Text = Path.Combine(root, "gone");
+                start.PerformClick();
+                WaitForBackup(form);
+                Assert.StartsWith("备份失败", Balloon(form));
             }
         }
 
@@ -189,7 +196,6 @@ namespace 自动压缩备份.Tests
         public void TimedBackup_SavesTimeLocksPickerAndRunsOnlyAtThatMinute()
         {
             Settings.Default.selectPath1 = MakeFolder("data1", "a.txt");
-            Settings.Default.SavePath = store;
             Settings.Default.Save();
             if (DateTime.Now.Second > 55)
             {
@@ -218,6 +224,10 @@ namespace 自动压缩备份.Tests
 
                 picker.Value = DateTime.Now;
                 onTime.Checked = true;
+                // A tick that finds no storage folder starts nothing, and a later tick still runs.
+                Raise(form, "timerBackUp_Tick");
+                Assert.Equal("请设置备份文件存储目录", Balloon(form));
+                Control<TextBox>(form, "txtSavePath").Text = store;
                 Raise(form, "timerBackUp_Tick");
                 Assert.False(Control<Button>(form, "btnStartSave").Enabled);
                 WaitForBackup(form);
