@@ -686,7 +686,7 @@ namespace 自动压缩备份
                     {
                         // An empty prefix makes entry names relative to the chosen folder; the
                         // folder's own name appears only in the archive file name.
-                        ZipSetp(path, zipoutputstream, "");
+                        ZipStep(path, zipoutputstream, "");
                     }
 
                 }
@@ -699,7 +699,7 @@ namespace 自动压缩备份
         /// holding x.txt and sub\y.txt, the entries are "x.txt" and "sub\y.txt". Folders with no
         /// files add no entry.
         /// </summary>
-        static void ZipSetp(string strDirectory, ZipOutputStream s, string parentPath)
+        static void ZipStep(string strDirectory, ZipOutputStream s, string parentPath)
         {
             // A trailing separator is added so that every path lies strictly below the folder.
             // Indexing Length - 1 requires a non-empty path; callers pass only paths taken from
@@ -725,7 +725,7 @@ namespace 自动压缩备份
                     // directory separator is the entry's own name.
                     pPath += file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     pPath += "\\";
-                    ZipSetp(file, s, pPath);
+                    ZipStep(file, s, pPath);
                 }
 
                 else // 否则直接压缩文件
