@@ -738,8 +738,8 @@ namespace 自动压缩备份
                         // entry before PutNextEntry writes the entry header.
                         byte[] buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
-                        string tempfile = parentPath + file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                        ZipEntry entry = new ZipEntry(tempfile);
+                        string entryName = parentPath + file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        ZipEntry entry = new ZipEntry(entryName);
 
                         // Entries carry the time of zipping, not the file's modified time.
                         entry.DateTime = DateTime.Now;
